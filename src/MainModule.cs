@@ -23,10 +23,10 @@ namespace WorkshopsWorkTooWell
         {
             // A non-serialized listener is not saved, so RegisterEvents adds it again on each
             // load.
-            CampaignEvents.AfterDailyTickEvent.AddNonSerializedListener(this, MakeWorshopsWorkBetter);
+            CampaignEvents.AfterDailyTickEvent.AddNonSerializedListener(this, MakeWorkshopsWorkBetter);
         }
 
-        private void MakeWorshopsWorkBetter()
+        private void MakeWorkshopsWorkBetter()
         {
             foreach (var workshop in Hero.MainHero.OwnedWorkshops)
             {

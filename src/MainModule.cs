@@ -30,8 +30,7 @@ namespace WorkshopsWorkTooWell
         {
             foreach (var workshop in Hero.MainHero.OwnedWorkshops)
             {
-                int amount = 0;
-                amount += 600;
+                int amount = 600;
                 // Three draws of 0 to 49 each (the upper bound is exclusive), so each workshop
                 // gets 600 to 747 gold a day, with middle values more likely than the extremes.
                 amount += rnd.Next(50);

@@ -48,6 +48,6 @@ namespace WorkshopsWorkTooWell
 
         }
 
-        private System.Random rnd =new System.Random();
+        private Random rnd = new Random();
     }
 }
